@@ -746,9 +746,9 @@ namespace CeZeemote
 			}catch{
 			}
 
-			string path = System.Reflection.Assembly.GetExecutingAssembly().GetName().CodeBase;
+			string path = System.Reflection.Assembly.GetExecutingAssembly().Location;
 			path = System.IO.Path.GetDirectoryName(path);
-			config=path+"\\config"; 
+			config=System.IO.Path.Combine(path,"config"); 
 			string [] section;
 			if(File.Exists(config))
 			{
@@ -818,6 +818,14 @@ namespace CeZeemote
 			comboBox1.SelectedIndex=(int.Parse(_port)-1);
 			checkBox2.Checked=_dithered;
 			checkBox6.Checked=_debug;
+			k1.Text=_up;
+			k2.Text=_down;
+			k3.Text=_left;
+			k4.Text=_right;
+			k5.Text=_a;
+			k6.Text=_b;
+			k7.Text=_c;
+			k8.Text=_d;
 			this.Closed+=new EventHandler(Form1_Closed);
 
 			this.button2.Enabled=false;
@@ -1110,6 +1118,7 @@ namespace CeZeemote
 
 		private void comboBox1_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
+			this._port=(comboBox1.SelectedIndex+1).ToString();
 		}
 
 		private void pictureBox1_Click(object sender, System.EventArgs e)
@@ -1211,6 +1220,7 @@ namespace CeZeemote
 			this.c8.Name = "c8";
 			this.c8.Size = new System.Drawing.Size(24, 20);
 			this.c8.TabIndex = 83;
+			this.c8.CheckStateChanged += new System.EventHandler(this.c8_CheckStateChanged);
 			// 
 			// c7
 			// 
@@ -1219,6 +1229,7 @@ namespace CeZeemote
 			this.c7.Name = "c7";
 			this.c7.Size = new System.Drawing.Size(24, 20);
 			this.c7.TabIndex = 82;
+			this.c7.CheckStateChanged += new System.EventHandler(this.c7_CheckStateChanged);
 			// 
 			// c6
 			// 
@@ -1227,6 +1238,7 @@ namespace CeZeemote
 			this.c6.Name = "c6";
 			this.c6.Size = new System.Drawing.Size(24, 20);
 			this.c6.TabIndex = 81;
+			this.c6.CheckStateChanged += new System.EventHandler(this.c6_CheckStateChanged);
 			// 
 			// c5
 			// 
@@ -1235,6 +1247,7 @@ namespace CeZeemote
 			this.c5.Name = "c5";
 			this.c5.Size = new System.Drawing.Size(24, 20);
 			this.c5.TabIndex = 80;
+			this.c5.CheckStateChanged += new System.EventHandler(this.c5_CheckStateChanged);
 			// 
 			// checkBox2
 			// 
@@ -1297,6 +1310,7 @@ namespace CeZeemote
 			this.comboBox1.Name = "comboBox1";
 			this.comboBox1.Size = new System.Drawing.Size(115, 21);
 			this.comboBox1.TabIndex = 74;
+			this.comboBox1.SelectedIndexChanged += new System.EventHandler(this.comboBox1_SelectedIndexChanged);
 			// 
 			// listBox1
 			// 
@@ -1305,6 +1319,7 @@ namespace CeZeemote
 			this.listBox1.Name = "listBox1";
 			this.listBox1.Size = new System.Drawing.Size(115, 44);
 			this.listBox1.TabIndex = 55;
+			this.listBox1.SelectedIndexChanged += new System.EventHandler(this.listBox1_SelectedIndexChanged);
 			// 
 			// k8
 			// 
@@ -1315,6 +1330,7 @@ namespace CeZeemote
 			this.k8.Size = new System.Drawing.Size(30, 21);
 			this.k8.TabIndex = 73;
 			this.k8.Text = "27";
+			this.k8.Validated += new System.EventHandler(this.k8_Validated);
 			// 
 			// k7
 			// 
@@ -1325,6 +1341,7 @@ namespace CeZeemote
 			this.k7.Size = new System.Drawing.Size(30, 21);
 			this.k7.TabIndex = 71;
 			this.k7.Text = "113";
+			this.k7.Validated += new System.EventHandler(this.k7_Validated);
 			// 
 			// k6
 			// 
@@ -1335,6 +1352,7 @@ namespace CeZeemote
 			this.k6.Size = new System.Drawing.Size(30, 21);
 			this.k6.TabIndex = 70;
 			this.k6.Text = "112";
+			this.k6.Validated += new System.EventHandler(this.k6_Validated);
 			// 
 			// k5
 			// 
@@ -1345,6 +1363,7 @@ namespace CeZeemote
 			this.k5.Size = new System.Drawing.Size(30, 21);
 			this.k5.TabIndex = 69;
 			this.k5.Text = "13";
+			this.k5.Validated += new System.EventHandler(this.k5_Validated);
 			// 
 			// k4
 			// 
@@ -1355,6 +1374,7 @@ namespace CeZeemote
 			this.k4.Size = new System.Drawing.Size(30, 21);
 			this.k4.TabIndex = 65;
 			this.k4.Text = "39";
+			this.k4.Validated += new System.EventHandler(this.k4_Validated);
 			// 
 			// k3
 			// 
@@ -1365,6 +1385,7 @@ namespace CeZeemote
 			this.k3.Size = new System.Drawing.Size(30, 21);
 			this.k3.TabIndex = 64;
 			this.k3.Text = "37";
+			this.k3.Validated += new System.EventHandler(this.k3_Validated);
 			// 
 			// k2
 			// 
@@ -1375,6 +1396,7 @@ namespace CeZeemote
 			this.k2.Size = new System.Drawing.Size(30, 21);
 			this.k2.TabIndex = 63;
 			this.k2.Text = "40";
+			this.k2.Validated += new System.EventHandler(this.k2_Validated);
 			// 
 			// k1
 			// 
@@ -1385,6 +1407,7 @@ namespace CeZeemote
 			this.k1.Size = new System.Drawing.Size(30, 21);
 			this.k1.TabIndex = 62;
 			this.k1.Text = "38";
+			this.k1.Validated += new System.EventHandler(this.k1_Validated);
 			// 
 			// b4
 			// 
