@@ -22,12 +22,15 @@ namespace CeZeemote.Tests
 		private Socket link;
 		private Form1 form;
 		private string message;
+		private string at;
+		private string config = Path.Combine(Path.GetDirectoryName(typeof(Form1).Assembly.Location), "config");
 
 		public Form1Tests()
 		{
 			joystick.Start();
-			Devices("Other=localhost:1;Zeemote JS1=localhost:" + ((IPEndPoint)joystick.LocalEndpoint).Port);
-			File.Delete(Path.Combine(Path.GetDirectoryName(typeof(Form1).Assembly.Location), "config"));
+			at = "localhost:" + ((IPEndPoint)joystick.LocalEndpoint).Port;
+			Devices("Other=localhost:1;Zeemote JS1=" + at);
+			File.Delete(config);
 			answer.Interval = 50;
 			answer.Tick += new EventHandler(answer_Tick);
 			answer.Start();
@@ -81,6 +84,14 @@ namespace CeZeemote.Tests
 		private void Check(string name, bool on)
 		{
 			((CheckBox)C(name)).CheckState = on ? CheckState.Checked : CheckState.Unchecked;
+		}
+
+		// Types into a key box and leaves it, as a user does.
+		private void Edit(string name, string text)
+		{
+			C(name).Focus();
+			C(name).Text = text;
+			C("listBox1").Focus();
 		}
 
 		private void Pump(Func<bool> done, int milliseconds = 5000)
@@ -221,6 +232,66 @@ namespace CeZeemote.Tests
 		{
 			Click("button5");
 			Assert.Equal("CE6测试版，基于WmZeemote0.5移植", message);
+		}
+	
+		[Fact]
+		public void SaveWritesTheSettingsThatANewFormShows()
+		{
+			Edit("k1", "50");
+			((ComboBox)C("comboBox1")).SelectedIndex = 2;
+			Click("button4");
+			Assert.Equal("配置已保存", message);
+			string saved = File.ReadAllText(config);
+			Assert.Contains("port=3,", saved);
+			Assert.Contains(",up=50,", saved);
+
+			form.Dispose();
+			form = new Form1();
+			form.Show();
+			Assert.Equal("COM3", C("comboBox1").Text);
+			Assert.Equal("50", C("k1").Text);
+		}
+
+		[Fact]
+		public void KeyCodesMustBeNumbersUpTo255()
+		{
+			Edit("k5", "");
+			Assert.Equal("所填键值不能为空！", message);
+			Edit("k5", "x");
+			Assert.Equal("所填键值必须为正整数！", message);
+			Edit("k5", "256");
+			Assert.Equal("所填键值必须小于256！", message);
+		}
+
+		[Fact]
+		public void ADevicePickedByHandCanBeConnected()
+		{
+			Devices("Other=" + at);
+			Click("button1");
+			Assert.False(C("button2").Enabled);
+			((ListBox)C("listBox1")).SelectedIndex = 0;
+			Click("button2");
+			Assert.Equal("连接成功", C("textBox1").Text);
+			link = joystick.AcceptSocket();
+		}
+
+		[Fact]
+		public void AutoRepeatLatchesAButtonThatTheTimerPulses()
+		{
+			Connect();
+			Check("checkBox6", true);
+			Check("c5", true);
+			Send("08010000FFFFFF");
+			Pump(() => C("b5").BackColor == Color.Red);
+			Assert.Equal("b5", Red());
+			Pump(() => C("b5").BackColor != Color.Red);
+			Assert.Equal("", Red());
+
+			// A second press unlatches it, and the ticks leave it alone.
+			Send("08020000FFFFFF");
+			Color held = C("b5").BackColor;
+			Pump(() => C("b5").BackColor != held, 300);
+			Assert.Equal(held, C("b5").BackColor);
 		}
 	}
 }
