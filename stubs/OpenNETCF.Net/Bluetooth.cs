@@ -19,13 +19,11 @@ namespace OpenNETCF.Net
 	public class BluetoothEndPoint
 	{
 		internal BluetoothAddress Address;
-		internal Guid Service;
 		internal int Channel;
 
 		public BluetoothEndPoint(BluetoothAddress address, Guid service, int channel)
 		{
 			Address = address;
-			Service = service;
 			Channel = channel;
 		}
 	}
