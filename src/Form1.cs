@@ -224,6 +224,12 @@ namespace CeZeemote
 					client.Close();
 				}catch{
 				} 			
+				// Every held key is released, latched auto-repeat buttons too, by handling the
+				// buttons once as held keys.
+				_c5=false;_c6=false;_c7=false;_c8=false;
+				bt(0,0,0,0);
+				bt1(0,0,0,0);
+				_c5=c5.Checked;_c6=c6.Checked;_c7=c7.Checked;_c8=c8.Checked;
 				listBox1.Enabled=true;	
 				comboBox1.Enabled=true;	
 				button1.Enabled=true;

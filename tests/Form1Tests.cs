@@ -216,6 +216,24 @@ namespace CeZeemote.Tests
 		}
 
 		[Fact]
+		public void LosingTheLinkReleasesTheHeldKeys()
+		{
+			Connect();
+			Check("checkBox6", true);
+			Check("checkBox2", false);
+			Check("c6", true);
+			Send("05010000007F");
+			Send("0802000001FFFF");
+			Pump(() => Red() == "b2 b5 b6");
+			Assert.Equal("b2 b5 b6", Red());
+
+			link.Close();
+			Pump(() => message != null);
+			Pump(() => false, 300);
+			Assert.Equal("", Red());
+		}
+
+		[Fact]
 		public void ConnectOnAChannelWhereNothingAnswersFails()
 		{
 			Click("button1");
