@@ -859,6 +859,10 @@ namespace CeZeemote
 				}
 			}catch{
 			}
+			try{
+				client.Close();
+			}catch{
+			}
 			client = new BluetoothClient();
 			devices = client.DiscoverDevices();
 			listBox1.Items.Clear(); 
