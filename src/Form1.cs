@@ -161,6 +161,7 @@ namespace CeZeemote
 			catch{
 				run=false;
 				this.button1.Enabled=true;
+				this.button2.Enabled=true;
 				Cursor.Current=Cursors.Default;
 				MessageBox.Show("连接失败，请更换通讯端口号再试！"); 
 			}
