@@ -825,14 +825,6 @@ namespace CeZeemote
 			comboBox1.SelectedIndex=(int.Parse(_port)-1);
 			checkBox2.Checked=_dithered;
 			checkBox6.Checked=_debug;
-			k1.Text=_up;
-			k2.Text=_down;
-			k3.Text=_left;
-			k4.Text=_right;
-			k5.Text=_a;
-			k6.Text=_b;
-			k7.Text=_c;
-			k8.Text=_d;
 			this.Closed+=new EventHandler(Form1_Closed);
 
 			this.button2.Enabled=false;
