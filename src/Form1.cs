@@ -184,10 +184,9 @@ namespace CeZeemote
 				 // hands on zeros past the bytes received. A buffer that is entirely zero counts
 				 // toward the disconnect limit in gInvoke.
 				 byte[] b = new byte[16];
-				int readLength;
 				NetworkStream ns = client.GetStream();
 				try{
-					readLength = ns.Read(b,0,16);
+					ns.Read(b,0,16);
 				}catch{
 				}
 				MyInvoke d2=new MyInvoke(gInvoke);
