@@ -990,7 +990,7 @@ namespace CeZeemote
 		}
 		private void checkBox6_CheckStateChanged(object sender, System.EventArgs e)
 		{
-			this._debug=(checkBox6.Checked)?true:false;
+			this._debug=checkBox6.Checked;
 		}
 
 		private void button1_Click(object sender, System.EventArgs e)
@@ -1010,27 +1010,27 @@ namespace CeZeemote
 
 		private void checkBox2_CheckStateChanged(object sender, System.EventArgs e)
 		{
-			this._dithered=(checkBox2.Checked)?true:false;
+			this._dithered=checkBox2.Checked;
 		}
  
 		private void c5_CheckStateChanged(object sender, System.EventArgs e)
 		{
-			this._c5=(c5.Checked)?true:false;
+			this._c5=c5.Checked;
 		}
 
 		private void c6_CheckStateChanged(object sender, System.EventArgs e)
 		{
-			this._c6=(c6.Checked)?true:false;
+			this._c6=c6.Checked;
 		}
 
 		private void c7_CheckStateChanged(object sender, System.EventArgs e)
 		{
-			this._c7=(c7.Checked)?true:false;
+			this._c7=c7.Checked;
 		}
 
 		private void c8_CheckStateChanged(object sender, System.EventArgs e)
 		{
-			this._c8=(c8.Checked)?true:false;
+			this._c8=c8.Checked;
 		}
 
 		private void textBox1_TextChanged(object sender, System.EventArgs e)
