@@ -181,7 +181,7 @@ namespace CeZeemote
 			while (run)
 			{
 				 // A fresh 16-byte buffer is allocated on each pass, so a failed or short read
-				 // hands on zeros past the bytes received. A buffer that is entirely zero counts
+				 // hands on zeros past the bytes received. A buffer whose first byte is zero counts
 				 // toward the disconnect limit in gInvoke.
 				 byte[] b = new byte[16];
 				NetworkStream ns = client.GetStream();
@@ -764,7 +764,7 @@ namespace CeZeemote
 				sr.Close();
 				string [] strLine1;
 				// The config file holds comma-separated key=value pairs on one line, as written by
-				// button4_Click. Unknown keys are ignored. A pair without '=' or with a
+				// button4_Click. Unknown keys are ignored. A known key without '=' or with a
 				// non-boolean value in a boolean field throws here.
 				strLine1=_st.Split(','); 
 				for(int i=0;i<strLine1.Length;i++) 
@@ -863,8 +863,8 @@ namespace CeZeemote
 				for(int i=0;i<devices.Length;i++)
 				{
 					listBox1.Items.Add(devices[i].DeviceName);
-					// The first device named "Zeemote JS1" is preselected; if there are several,
-					// the last one in the list wins. Other devices are still listed so they can be
+					// A device named "Zeemote JS1" is preselected; if there are several, the
+					// last one in the list wins. Other devices are still listed so they can be
 					// picked by hand.
 					if((devices[i].DeviceName!=null)&&(devices[i].DeviceName=="Zeemote JS1"))
 					{
